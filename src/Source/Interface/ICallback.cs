@@ -1,0 +1,4 @@
+namespace Veldazo
+{
+    public delegate void Callback(object callbackObject);
+}

@@ -1,0 +1,8 @@
+namespace Veldazo
+{
+    public interface ILLHelp
+    {
+        string HelpString { get; }
+        string HelpName { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Veldazo
+{
+    public interface ILLReport
+    {
+        void Init();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Veldazo
+{
+    public interface ILLXMLStore
+    {
+        string XMLStore { get; set; }
+    }
+}
