@@ -259,13 +259,13 @@ namespace Veldazo
             fs.Close();
         }
 
-        public static Image ReadImageFromFile(string fileName)
+        public static System.Drawing.Image ReadImageFromFile(string fileName)
         {
             if (string.IsNullOrEmpty(fileName))
                 return null;
 
 
-            Image result = null;
+            System.Drawing.Image result = null;
 
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
 
@@ -276,7 +276,7 @@ namespace Veldazo
             MemoryStream ms = new MemoryStream(b.Length);
             ms.Write(b, 0, b.Length);
 
-            result = Image.FromStream(ms);
+            result = System.Drawing.Image.FromStream(ms);
 
             return result;
         }

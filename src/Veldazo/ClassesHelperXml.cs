@@ -38,8 +38,8 @@ namespace Veldazo
                 xslt.Transform(document, null, stream);
 
 
-                int userSize = (int)stream.Length - 1;
-                stream.Seek(1, SeekOrigin.Begin);
+                int userSize = (int)stream.Length - 3;
+                stream.Seek(3, SeekOrigin.Begin);
 
 
                 byte[] data = new byte[userSize];

@@ -63,9 +63,9 @@ namespace Veldazo
         {
             string path = pathPrefix;
 
-            if (!path.EndsWith("\\"))
+            if (!path.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
             {
-                path += "\\";
+                path += System.IO.Path.DirectorySeparatorChar;
             }
 
             path += DateTime.Today.ToString("yyyy") + System.IO.Path.DirectorySeparatorChar + DateTime.Today.ToString("MMM") + System.IO.Path.DirectorySeparatorChar;
