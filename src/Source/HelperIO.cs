@@ -192,7 +192,7 @@ namespace Veldazo
 
 
                     text = text.Replace("\"", "\"\"");
-                    if (text.Contains(","))
+                    if (text.Contains(",") || text.Contains("\""))
                         text = "\"" + text + "\"";
                     swCSVFile.Write(text);
                 }
