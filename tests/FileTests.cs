@@ -68,8 +68,8 @@ namespace Veldazo.Tests
             string file = Path.Combine(folder, "empty.csv");
             File.WriteAllText(file, "");
 
-            Assert.Equal(0, HelperImport.LoadTableFromCSV(file, "x").Columns.Count);
-            Assert.Equal(0, HelperImport.LoadTableFromTSV(file, "x").Columns.Count);
+            Assert.Empty(HelperImport.LoadTableFromCSV(file, "x").Columns);
+            Assert.Empty(HelperImport.LoadTableFromTSV(file, "x").Columns);
         }
 
         [Fact]
