@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
@@ -149,6 +150,23 @@ namespace Veldazo.Tests
             Assert.Equal(new Size(3, 2), image.Size);
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)image).GetPixel(1, 1).ToArgb());
             Assert.Null(HelperIO.ReadImageFromFile(""));
+        }
+
+        [Fact]
+        public void RunProcessStartsAProgramWithArgumentsInItsFolder()
+        {
+            string script = Path.Combine(folder, "run.sh");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$(pwd) $*\" > out.tmp && mv out.tmp out.txt\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+
+            HelperProcess.RunProcess(script, "one two");
+
+            string output = Path.Combine(folder, "out.txt");
+            for (int i = 0; i < 100 && !File.Exists(output); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.Equal(folder + " one two", File.ReadAllText(output).Trim());
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Net;
 using System.Xml;
 using Xunit;
 
@@ -66,6 +67,29 @@ namespace Veldazo.Tests
 
             Assert.Equal(Path.Combine(prefix, DateTime.Today.ToString("yyyy"), DateTime.Today.ToString("MMM")) + Path.DirectorySeparatorChar, path);
             Assert.True(Directory.Exists(path));
+        }
+
+        [Fact]
+        public void ProxyGetsTheCredentialsForItsAuthType()
+        {
+            IWebProxy saved = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://localhost:3128/", false, new[] { @"intranet\.example" });
+            try
+            {
+                WebProxy basic = (WebProxy)HelperNetwork.CreateWebProxyWithCredentials("http://api.example/x", "ann", "secret", "Basic", "NZ");
+                WebProxy ntlm = (WebProxy)HelperNetwork.CreateWebProxyWithCredentials("http://api.example/x", "ann", "secret", "NTLM", "NZ");
+
+                Assert.Equal(new Uri("http://localhost:3128/"), basic.Address);
+                Assert.Equal("ann", ((NetworkCredential)basic.Credentials).UserName);
+                NetworkCredential credential = ((CredentialCache)ntlm.Credentials).GetCredential(new Uri("http://localhost:3128/"), "NTLM");
+                Assert.Equal("NZ\\ann", credential.Domain + "\\" + credential.UserName);
+                Assert.Null(HelperNetwork.CreateWebProxyWithCredentials("http://api.example/x", "", "secret", "Basic", "NZ"));
+                Assert.Null(HelperNetwork.CreateWebProxyWithCredentials("http://intranet.example/x", "ann", "secret", "Basic", "NZ"));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = saved;
+            }
         }
     }
 }

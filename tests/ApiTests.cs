@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -11,7 +10,7 @@ using Xunit;
 
 namespace Veldazo.Tests
 {
-    public class NetworkTests : IDisposable
+    public class ApiTests : IDisposable
     {
         readonly HttpListener listener = new HttpListener();
         readonly List<string> requests = new List<string>();
@@ -19,7 +18,7 @@ namespace Veldazo.Tests
 
         // A web API on 127.0.0.1: records each request as "METHOD url | Authorization | body"
         // and answers "reply to <body>", or 400 with a body under /error.
-        public NetworkTests()
+        public ApiTests()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -93,48 +92,6 @@ namespace Veldazo.Tests
             Assert.Contains("no such customer", Assert.Throws<Exception>(() => api.OAuth2Get("tok", url + "error", (object)null)).Message);
             Assert.Contains("no such customer", Assert.Throws<Exception>(() => api.OAuth2Post("tok", url + "error", "{}")).Message);
             Assert.IsType<WebException>(Assert.Throws<Exception>(() => api.OAuth2Delete("tok", url + "error", "{}")).InnerException);
-        }
-
-        [Fact]
-        public void ProxyGetsTheCredentialsForItsAuthType()
-        {
-            IWebProxy saved = WebRequest.DefaultWebProxy;
-            WebRequest.DefaultWebProxy = new WebProxy("http://localhost:3128/", false, new[] { @"intranet\.example" });
-            try
-            {
-                WebProxy basic = (WebProxy)HelperNetwork.CreateWebProxyWithCredentials("http://api.example/x", "ann", "secret", "Basic", "NZ");
-                WebProxy ntlm = (WebProxy)HelperNetwork.CreateWebProxyWithCredentials("http://api.example/x", "ann", "secret", "NTLM", "NZ");
-
-                Assert.Equal(new Uri("http://localhost:3128/"), basic.Address);
-                Assert.Equal("ann", ((NetworkCredential)basic.Credentials).UserName);
-                NetworkCredential credential = ((CredentialCache)ntlm.Credentials).GetCredential(new Uri("http://localhost:3128/"), "NTLM");
-                Assert.Equal("NZ\\ann", credential.Domain + "\\" + credential.UserName);
-                Assert.Null(HelperNetwork.CreateWebProxyWithCredentials("http://api.example/x", "", "secret", "Basic", "NZ"));
-                Assert.Null(HelperNetwork.CreateWebProxyWithCredentials("http://intranet.example/x", "ann", "secret", "Basic", "NZ"));
-            }
-            finally
-            {
-                WebRequest.DefaultWebProxy = saved;
-            }
-        }
-
-        [Fact]
-        public void RunProcessStartsAProgramWithArgumentsInItsFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(folder);
-            string script = Path.Combine(folder, "run.sh");
-            File.WriteAllText(script, "#!/bin/sh\necho \"$(pwd) $*\" > out.tmp && mv out.tmp out.txt\n");
-            Process.Start("chmod", "+x " + script).WaitForExit();
-
-            HelperProcess.RunProcess(script, "one two");
-
-            string output = Path.Combine(folder, "out.txt");
-            for (int i = 0; i < 100 && !File.Exists(output); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.Equal(folder + " one two", File.ReadAllText(output).Trim());
         }
     }
 }
