@@ -21,8 +21,9 @@ lpstat -r 2>/dev/null | grep -q "is running" || cupsd
 for i in $(seq 50); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.2; done
 add_label_queue() { # queue, keyword, text, width and height in points
 	ppd=$(mktemp)
-	sed -e "s|^\*DefaultPageSize: .*|*DefaultPageSize: $2\n*PageSize $2/$3: \"<</PageSize[$4 $5]/ImagingBBox null>>setpagedevice\"|" \
-		-e "s|^\*DefaultPageRegion: .*|*DefaultPageRegion: $2\n*PageRegion $2/$3: \"<</PageSize[$4 $5]/ImagingBBox null>>setpagedevice\"|" \
+	setsize="\"<</PageSize[$4 $5]/ImagingBBox null>>setpagedevice\""
+	sed -e "s|^\*DefaultPageSize: .*|*DefaultPageSize: $2\n*PageSize $2/$3: $setsize|" \
+		-e "s|^\*DefaultPageRegion: .*|*DefaultPageRegion: $2\n*PageRegion $2/$3: $setsize|" \
 		-e "s|^\*DefaultImageableArea: .*|*DefaultImageableArea: $2\n*ImageableArea $2/$3: \"0 0 $4 $5\"|" \
 		-e "s|^\*DefaultPaperDimension: .*|*DefaultPaperDimension: $2\n*PaperDimension $2/$3: \"$4 $5\"|" \
 		/usr/share/ppd/cups-pdf/CUPS-PDF_noopt.ppd > "$ppd"
