@@ -78,9 +78,11 @@ namespace Veldazo.Tests
             HelperApi api = new HelperApi();
 
             Assert.Equal("reply to {\"id\":1}", api.OAuth2Post("tok", url + "customers", "{\"id\":1}"));
-            api.OAuth2Delete("tok", url + "customers/1", "{\"id\":1}");
+            // more deletes than the two connections a host gets: each must hand its connection back
+            for (int i = 0; i < 3; i++)
+                api.OAuth2Delete("tok", url + "customers/1", "{\"id\":1}");
 
-            Assert.Equal(new[] { "POST /customers | Bearer tok | {\"id\":1}", "DELETE /customers/1 | Bearer tok | {\"id\":1}" }, requests);
+            Assert.Equal(new[] { "POST /customers | Bearer tok | {\"id\":1}", "DELETE /customers/1 | Bearer tok | {\"id\":1}", "DELETE /customers/1 | Bearer tok | {\"id\":1}", "DELETE /customers/1 | Bearer tok | {\"id\":1}" }, requests);
         }
 
         [Fact]
@@ -92,6 +94,9 @@ namespace Veldazo.Tests
             Assert.Contains("no such customer", Assert.Throws<Exception>(() => api.OAuth2Get("tok", url + "error", (object)null)).Message);
             Assert.Contains("no such customer", Assert.Throws<Exception>(() => api.OAuth2Post("tok", url + "error", "{}")).Message);
             Assert.IsType<WebException>(Assert.Throws<Exception>(() => api.OAuth2Delete("tok", url + "error", "{}")).InnerException);
+            // nothing answers on port 1: the failure without a response is raised too
+            Assert.IsType<WebException>(Assert.Throws<Exception>(() => api.OAuth2Get("tok", "http://127.0.0.1:1/", new NameValueCollection())).InnerException);
+            Assert.IsType<WebException>(Assert.Throws<Exception>(() => api.OAuth2Get("tok", "http://127.0.0.1:1/", (object)null)).InnerException);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace Veldazo.Tests
@@ -28,6 +29,8 @@ namespace Veldazo.Tests
 
             Assert.Equal(9, table.Rows.Count);
             Assert.Equal(new object[] { 4, "Accounts Payable" }, table.Rows[4].ItemArray);
+            DataRow[] ages = HelperDataSet.MakeDataTableFromEnum(typeof(enumAccountAge)).Select();
+            Assert.Equal(ages.Length, ages.Select(r => r["DisplayMember"]).Distinct().Count());
         }
 
         [Fact]

@@ -46,6 +46,12 @@ namespace Veldazo.Tests
             Assert.Equal(new object[] { "Lee", "3.00", "2024-12-25", "\"quoted\", with comma" }, table.Rows[1].ItemArray);
             HelperImport.CheckColumnExistsInDataTable(table, "Note");
             Assert.Equal("Column [Missing] must be in the csv file", Assert.Throws<Exception>(() => HelperImport.CheckColumnExistsInDataTable(table, "Missing")).Message);
+
+            DataTable notes = new DataTable();
+            notes.Columns.Add("Size 12\"");
+            notes.Rows.Add("two\r\nlines");
+            HelperExport.SaveTableToCSV(file, notes);
+            Assert.Equal("\"Size 12\"\"\"\r\n\"two\r\nlines\"\r\n", File.ReadAllText(file));
         }
 
         [Fact]
@@ -127,7 +133,7 @@ namespace Veldazo.Tests
 
             string zip = HelperIO.CompressFile(file);
 
-            Assert.Equal(Path.Combine(folder, "report.zip"), zip);
+            Assert.Equal(Path.Combine(folder, "report.gz"), zip);
             using (StreamReader reader = new StreamReader(new GZipStream(File.OpenRead(zip), CompressionMode.Decompress)))
             {
                 Assert.Equal("report body", reader.ReadToEnd());

@@ -92,6 +92,7 @@ namespace Veldazo.Tests
             Assert.Equal(0d, HelperObject.ObjectToDouble(DBNull.Value));
             Assert.Equal(1.5d, HelperObject.ObjectToDouble(1.5m));
             Assert.Equal(2.5d, HelperObject.ObjectToDouble(2.5f));
+            Assert.Equal(7d, HelperObject.ObjectToDouble(7));
 
             Guid guid = Guid.NewGuid();
             Assert.Equal(guid, HelperObject.ObjectToGuid(guid));

@@ -11,8 +11,8 @@ namespace Veldazo.Tests
             // 10,000 at 1% a month over 12 months: 10000 * 0.01 / (1 - 1.01^-12) = 888.4879
             Assert.Equal(888.49m, HelperMath.GetRepaymentAmount(10000m, 0m, 0m, 12m, enumFrequency.Monthly, 12, false, "$0.00"));
             Assert.Equal(879.69m, HelperMath.GetRepaymentAmount(10000m, 0m, 0m, 12m, enumFrequency.Monthly, 12, true, "0.00"));
-            // a residual of 2,000 adds its present value 2000 / 1.01^12 = 1774.90; maintenance of 120 adds 10 an instalment
-            Assert.Equal(1056.19m, HelperMath.GetRepaymentAmount(10000m, 120m, 2000m, 12m, enumFrequency.Monthly, 12, false, "0.00"));
+            // a residual of 2,000 takes off its present value 2000 / 1.01^12 = 1774.90; maintenance of 120 adds 10 an instalment
+            Assert.Equal(740.79m, HelperMath.GetRepaymentAmount(10000m, 120m, 2000m, 12m, enumFrequency.Monthly, 12, false, "0.00"));
         }
 
         [Fact]

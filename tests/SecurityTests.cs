@@ -17,6 +17,8 @@ namespace Veldazo.Tests
             Assert.Equal("account 42", HelperSecurity.Decrypt(HelperSecurity.Encrypt("account 42", "other key"), "other key"));
             Assert.NotEqual(secret, HelperSecurity.Encrypt("account 42", "other key"));
             Assert.Equal("", HelperSecurity.Decrypt(""));
+            Assert.Equal(HelperSecurity.Encrypt("account 42", "key from the settings"), secret);
+            Assert.Equal("Caf\u00e9 42", HelperString.Decrypt(HelperString.Encrypt("Caf\u00e9 42")));
         }
 
         [Fact]

@@ -45,7 +45,7 @@ namespace Veldazo.Tests
             Assert.Equal("Caf\u00e9 next", HelperString.ConvertFromQuotedPrintable("Caf=E9 =\r\nnext"));
             Assert.Equal("", HelperString.ConvertFromQuotedPrintable(""));
             Assert.Equal("Premature EOF", Assert.Throws<Exception>(() => HelperString.ConvertFromQuotedPrintable("abc=4")).Message);
-            Assert.Equal("Caf\u00e9_au_lait", HelperString.ConvertHeaderFromQuotedPrintable("=?ISO-8859-1?Q?Caf=E9_au_lait?="));
+            Assert.Equal("Caf\u00e9 au lait_", HelperString.ConvertHeaderFromQuotedPrintable("=?ISO-8859-1?Q?Caf=E9_au_lait=5F?="));
             Assert.Equal("Plain subject=", HelperString.ConvertHeaderFromQuotedPrintable("Plain subject="));
             string longHeader = new string('x', 300) + "=";
             Assert.Equal(new string('x', 60) + " :: Suspect text", HelperString.ConvertHeaderFromQuotedPrintable(longHeader));
@@ -86,6 +86,7 @@ namespace Veldazo.Tests
             Assert.Equal("+0000000", HelperString.FormatCobolDEC(0m, 8, 2));
             Assert.Equal("-123450", HelperString.FormatIRDAmountPDEC(-1234.5m));
             Assert.Equal("99", HelperString.FormatIRDAmountPDEC(0.99m));
+            Assert.Equal("0", HelperString.FormatIRDAmountPDEC(0m));
         }
 
         [Fact]
@@ -146,6 +147,7 @@ namespace Veldazo.Tests
             Assert.False(HelperString.IsNumeric("12a"));
             Assert.False(HelperString.IsNumeric(""));
             Assert.True(HelperString.HasControlOrExtendedASCIIcharacters("a\u00e9"));
+            Assert.True(HelperString.HasControlOrExtendedASCIIcharacters("\u0141odz"));
             Assert.False(HelperString.HasControlOrExtendedASCIIcharacters("plain"));
         }
     }

@@ -313,7 +313,7 @@ namespace Veldazo {
 		NewAccount = 0,
 		Anniversary3Month = 50,
 		Anniversary6Month = 100,
-		Anniversary9Month = 200,
+		Anniversary9Month = 125,
 		AnniversaryYear	= 150,
 		Current	= 200,
 		NearMaturity = 250,

@@ -96,7 +96,7 @@ namespace Veldazo
 
 	            for (int i = 0; i < stringValue.Length; i++)
 	            {
-	                byte c = (byte)stringValue[i];
+	                char c = stringValue[i];
 	                if (c < 32 || c > 127)
 	                    return true;
 	            }
@@ -365,7 +365,7 @@ namespace Veldazo
             }
 
             theAmount *= 100;
-            return sign + theAmount.ToString("##");
+            return sign + theAmount.ToString("0");
         }
 
         public static string PadLeftTruncate(string source, int totalWidth, Char paddingChar)
@@ -538,7 +538,7 @@ namespace Veldazo
 			    int i = s.IndexOf("?Q?");
 			    if (i>-1)
 			    {
-			        s = s.Substring(i+3);
+			        s = s.Substring(i+3).Replace('_', ' ');
 			        i = s.LastIndexOf("?=");
 			        if (i>-1)
 			        {

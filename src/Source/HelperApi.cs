@@ -69,8 +69,8 @@ namespace Veldazo
                                     detailedMessage += "\r\n" + text;
                                 }
                         }
-                        throw new Exception(detailedMessage, webex);
                     }
+                    throw new Exception(detailedMessage, webex);
                 }
             }
             return result;
@@ -108,8 +108,8 @@ namespace Veldazo
                                     detailedMessage += "\r\n" + text;
                                 }
                         }
-                        throw new Exception(detailedMessage, webex);
                     }
+                    throw new Exception(detailedMessage, webex);
                 }
             }
             return result;
@@ -182,7 +182,7 @@ namespace Veldazo
                     streamWriter.Flush();
                     streamWriter.Close();
 
-                    request.GetResponse();
+                    request.GetResponse().Close();
                 }
             }
             catch (WebException webex)

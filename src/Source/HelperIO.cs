@@ -150,11 +150,11 @@ namespace Veldazo
                     swCSVFile.Write(",");
 
                 //CSV files escape quotes with a double quote
-                //if any strings have a comma in them then surround the whole field in quotes
+                //if any strings have a comma, a quote or a line break in them then surround the whole field in quotes
                 //http://en.wikipedia.org/wiki/Comma-separated_values
                 var columnHeader = column.ColumnName;
                 columnHeader = columnHeader.Replace("\"", "\"\"");
-                if (columnHeader.Contains(","))
+                if (columnHeader.Contains(",") || columnHeader.Contains("\"") || columnHeader.Contains("\n") || columnHeader.Contains("\r"))
                     columnHeader = "\"" + columnHeader + "\"";
                 swCSVFile.Write(columnHeader);
             }
@@ -192,7 +192,7 @@ namespace Veldazo
 
 
                     text = text.Replace("\"", "\"\"");
-                    if (text.Contains(",") || text.Contains("\""))
+                    if (text.Contains(",") || text.Contains("\"") || text.Contains("\n") || text.Contains("\r"))
                         text = "\"" + text + "\"";
                     swCSVFile.Write(text);
                 }
@@ -275,6 +275,7 @@ namespace Veldazo
 
             MemoryStream ms = new MemoryStream(b.Length);
             ms.Write(b, 0, b.Length);
+            ms.Position = 0;
 
             result = System.Drawing.Image.FromStream(ms);
 
@@ -285,10 +286,10 @@ namespace Veldazo
         {
             FileInfo fileToBeCompressed = new FileInfo(pathAndFilename);
 
-            if (fileToBeCompressed.Extension.ToLower() == ".zip")
+            if (fileToBeCompressed.Extension.ToLower() == ".gz")
                 throw new Exception("Cannot conpress an already zipped file");
 
-            String compressedPathAndFilename = Path.GetDirectoryName(pathAndFilename) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(pathAndFilename) + ".zip";
+            String compressedPathAndFilename = Path.GetDirectoryName(pathAndFilename) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(pathAndFilename) + ".gz";
 
             FileStream sourceFile = new FileStream(pathAndFilename, FileMode.Open, FileAccess.Read, FileShare.Read);
             byte[] buffer = new byte[sourceFile.Length];

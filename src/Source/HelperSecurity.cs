@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Security.Cryptography;
 using System.Text;
 using System.Web.Security;
@@ -9,7 +10,8 @@ namespace Veldazo
     {
         //http://stackoverflow.com/questions/202011/encrypt-decrypt-string-in-net
 
-        private const string defaultKey = "REPLACE_WITH_ENCRYPTION_KEY";
+        // The key of the one-argument overloads: the program's appSettings EncryptionKey, else the built-in one.
+        private static readonly string defaultKey = ConfigurationManager.AppSettings["EncryptionKey"] ?? "REPLACE_WITH_ENCRYPTION_KEY";
 
         // The size of the password salt (in bytes).
         private const int PasswordSaltSize = 8;
@@ -43,7 +45,7 @@ namespace Veldazo
             tdes.Key = key;
             tdes.Mode = CipherMode.ECB;
             // Convert the bytes to a string and return it.
-            byte[] bytes = ASCIIEncoding.ASCII.GetBytes(original);
+            byte[] bytes = Encoding.UTF8.GetBytes(original);
             result = Convert.ToBase64String(tdes.CreateEncryptor().TransformFinalBlock(bytes, 0, bytes.Length));
             tdes = null;
 
@@ -70,7 +72,7 @@ namespace Veldazo
             tdes.Key = key;
             tdes.Mode = CipherMode.ECB;
             var textToDescrypt = Convert.FromBase64String(encryptedString);
-            result = ASCIIEncoding.ASCII.GetString(tdes.CreateDecryptor().TransformFinalBlock(textToDescrypt, 0, textToDescrypt.Length));
+            result = Encoding.UTF8.GetString(tdes.CreateDecryptor().TransformFinalBlock(textToDescrypt, 0, textToDescrypt.Length));
             tdes = null;
 
             return result;

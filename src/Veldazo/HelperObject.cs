@@ -53,6 +53,7 @@ namespace Veldazo
 			if (o.GetType() == typeof(Single)) return ((Single)o);
 			if (o.GetType() == typeof(double)) return ((double)o);
 			if (o.GetType() == typeof(decimal)) return (Convert.ToDouble(o));
+			if (o.GetType() == typeof(int)) return ((int)o);
 			return ((double)o);
 		}
 

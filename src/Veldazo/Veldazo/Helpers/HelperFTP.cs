@@ -40,6 +40,10 @@ namespace Veldazo
                 isBinary = true;
             if (fi.Extension.ToLower().Contains("zip"))
                 isBinary = true;
+            if (fi.Extension.ToLower().Contains("pdf"))
+                isBinary = true;
+            if (fi.Extension.ToLower().Contains("gz"))
+                isBinary = true;
 
             FtpWebRequest req = (FtpWebRequest)WebRequest.Create(url + "/" + destinationFilename);
             FtpWebResponse res = null;

@@ -101,7 +101,7 @@ namespace Veldazo
             if (residual != 0)
             {
                 residualPV = (double)residual / (Math.Pow(1 + (double)periodRate, term));
-                principal = principal + (decimal)residualPV;
+                principal = principal - (decimal)residualPV;
             }
 
             double repaymentAmount = (double)principal * ((double)periodRate / (1.0 - Math.Pow(1.0 + (double)periodRate, -term)));
