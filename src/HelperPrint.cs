@@ -112,8 +112,6 @@ namespace Veldazo
 
             printerSettings.PrinterName = uncPrinterPath;
 
-            System.Drawing.Printing.PageSettings pageSettings = printerSettings.DefaultPageSettings;
-
             foreach (System.Drawing.Printing.PaperSize paperSize in printerSettings.PaperSizes)
             {
                 // set the pageSettings.PaperSize to each specific paperSize to find a paperName

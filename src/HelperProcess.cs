@@ -22,7 +22,6 @@ namespace Veldazo
             try
             {
                 fileInfo = new FileInfo(filename);
-                DirectoryInfo directoryInfo = new DirectoryInfo(filename);
                 ProcessStartInfo startInfo = new ProcessStartInfo(filename);
                 startInfo.UseShellExecute = true;
                 startInfo.WorkingDirectory = fileInfo.DirectoryName;

@@ -27,8 +27,6 @@ namespace Veldazo
             try
             {
                 XslCompiledTransform xslt = new XslCompiledTransform();
-                XmlWriterSettings settings = new XmlWriterSettings();
-                settings.Indent = true;
                 Stream stream = new MemoryStream();
                 string path = Application.StartupPath;
                 path += Path.DirectorySeparatorChar;
@@ -109,8 +107,8 @@ namespace Veldazo
             XmlDocument document = node.OwnerDocument;
 
             XmlElement newRow = document.CreateElement("NameValueRow");
-            XmlNode newNameNode = HelperXml.AddElementAndText(newRow, "Name", name);
-            XmlNode newValueNode = HelperXml.AddElementAndText(newRow, "Value", value);
+            HelperXml.AddElementAndText(newRow, "Name", name);
+            HelperXml.AddElementAndText(newRow, "Value", value);
             node.AppendChild(newRow);
 
             return newRow;
@@ -125,11 +123,11 @@ namespace Veldazo
         {
 
             XmlNode group = HelperXml.AddElement(parentNode, "Group");
-            XmlNode headingNode = HelperXml.AddElementAndText(group, "Heading", heading);
+            HelperXml.AddElementAndText(group, "Heading", heading);
 
             if (!string.IsNullOrEmpty(introduction))
             {
-                XmlNode introductionNode = HelperXml.AddElementAndText(group, "Introduction", introduction);
+                HelperXml.AddElementAndText(group, "Introduction", introduction);
             }
 
             XmlNode accountTransactionTable = HelperXml.AddElement(group, "AccountTransactionTable");
@@ -146,11 +144,11 @@ namespace Veldazo
         {
 
             XmlNode group = HelperXml.AddElement(parentNode, "Group");
-            XmlNode headingNode = HelperXml.AddElementAndText(group, "Heading", heading);
+            HelperXml.AddElementAndText(group, "Heading", heading);
 
             if (!string.IsNullOrEmpty(introduction))
             {
-                XmlNode introductionNode = HelperXml.AddElementAndText(group, "Introduction", introduction);
+                HelperXml.AddElementAndText(group, "Introduction", introduction);
             }
 
             XmlNode accountTransactionTable = HelperXml.AddElement(group, "AccountArrearsTransactionTable");
@@ -168,11 +166,11 @@ namespace Veldazo
         {
 
             XmlNode group = HelperXml.AddElement(parentNode, "Group");
-            XmlNode headingNode = HelperXml.AddElementAndText(group, "Heading", heading);
+            HelperXml.AddElementAndText(group, "Heading", heading);
 
             if (!string.IsNullOrEmpty(introduction))
             {
-                XmlNode introductionNode = HelperXml.AddElementAndText(group, "Introduction", introduction);
+                HelperXml.AddElementAndText(group, "Introduction", introduction);
             }
 
             XmlNode table = HelperXml.AddElement(group, tableName);
@@ -189,11 +187,11 @@ namespace Veldazo
         {
 
             XmlNode group = HelperXml.AddElement(parentNode, "Group");
-            XmlNode headingNode = HelperXml.AddElementAndText(group, "Heading", heading);
+            HelperXml.AddElementAndText(group, "Heading", heading);
 
             if (!string.IsNullOrEmpty(introduction))
             {
-                XmlNode introductionNode = HelperXml.AddElementAndText(group, "Introduction", introduction);
+                HelperXml.AddElementAndText(group, "Introduction", introduction);
             }
 
             XmlNode accountDebitCreditTransactionTable = HelperXml.AddElement(group, "AccountDebitCreditTransactionTable");
@@ -332,11 +330,11 @@ namespace Veldazo
                                             string introduction)
         {
             XmlNode group = HelperXml.AddElement(parentNode, "Group");
-            XmlNode headingNode = HelperXml.AddElementAndText(group, "Heading", heading);
+            HelperXml.AddElementAndText(group, "Heading", heading);
 
             if (!string.IsNullOrEmpty(introduction))
             {
-                XmlNode introductionNode = HelperXml.AddElementAndText(group, "Introduction", introduction);
+                HelperXml.AddElementAndText(group, "Introduction", introduction);
             }
 
             XmlNode communicationTable = HelperXml.AddElement(group, "CommunicationTable");
