@@ -58,7 +58,7 @@ namespace Veldazo
             if (frequency == enumFrequency.Yearly)
                 rate = annualRate;
 
-            return rate = rate / 100;
+            return rate / 100;
         }
         public static decimal GetTermInYears(int InstallmentCount, enumFrequency Frequency)
         {
@@ -113,7 +113,7 @@ namespace Veldazo
             if (double.IsNaN(repaymentAmount))
                 repaymentAmount = 0.0;
 
-            repaymentAmount = repaymentAmount + (double)(maintenanceAmount / (decimal)term);
+            repaymentAmount = repaymentAmount + (double)(maintenanceAmount / term);
 
             return RoundMoney((decimal)repaymentAmount, moneyFormatString);
 

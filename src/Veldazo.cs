@@ -125,7 +125,6 @@ namespace Veldazo
 	                return string.Empty;
 
 	            barCode = barCode.Replace("-", "");	////Dashes after beginning of barcode are ok
-	            barCode = barCode.Replace("-", "");
 
 	            if (barCode.Length < 8)
 	                return string.Empty;
@@ -154,12 +153,12 @@ namespace Veldazo
 	            if (valueToXML == null)
 	                return null;
 
-		    UTF8Encoding base64 = new UTF8Encoding();
-	            valueToXML = valueToXML.Replace("&", HttpUtility.UrlEncode("&",base64) + "amp;");
-	            valueToXML = valueToXML.Replace("'", HttpUtility.UrlEncode("&",base64) + "apos;");
-	            valueToXML = valueToXML.Replace("\"", HttpUtility.UrlEncode("&",base64) + "quot;");
-	            valueToXML = valueToXML.Replace(">", HttpUtility.UrlEncode("&",base64) + "gt;");
-	            valueToXML = valueToXML.Replace("<", HttpUtility.UrlEncode("&",base64) + "lt;");
+		    UTF8Encoding utf8 = new UTF8Encoding();
+	            valueToXML = valueToXML.Replace("&", HttpUtility.UrlEncode("&",utf8) + "amp;");
+	            valueToXML = valueToXML.Replace("'", HttpUtility.UrlEncode("&",utf8) + "apos;");
+	            valueToXML = valueToXML.Replace("\"", HttpUtility.UrlEncode("&",utf8) + "quot;");
+	            valueToXML = valueToXML.Replace(">", HttpUtility.UrlEncode("&",utf8) + "gt;");
+	            valueToXML = valueToXML.Replace("<", HttpUtility.UrlEncode("&",utf8) + "lt;");
 
 		    return valueToXML;
 		}
@@ -622,7 +621,7 @@ namespace Veldazo
                                             //double quote and comma, means end of quoted text field
                                             //change the double quote to a marker and make the comma a tab to save looping again
                                             characters[i] = (char)255;
-                                            characters[++i] = (char)'\t';
+                                            characters[++i] = '\t';
                                             break;
                                         }
                                         else if (characters[i + 1] == (char)0)
@@ -748,7 +747,7 @@ namespace Veldazo
                 value += unitDescription;
             }
 
-            amount = (decimal)decimalAmount;
+            amount = decimalAmount;
             if (amount != 0)
             {
                 value = ProcessDecimalToWord(ref amount, value, 0, decimalDescription, includeAnd);
@@ -944,7 +943,7 @@ public class XMLTextWriter : XmlTextWriter
 			int count = (int)stream.Length;
 			stream.Seek(0, SeekOrigin.Begin);
 			byte[] stringBuffer = new byte[count];
-			stream.Read(stringBuffer, 0, (int)stream.Length);
+			stream.Read(stringBuffer, 0, count);
 
 			UTF8Encoding utf8Encoding = new UTF8Encoding();
 			// convert the stream to a char array, and then a string 
