@@ -45,18 +45,15 @@ namespace Veldazo.Tests
         }
 
         [Fact]
-        public void BrotherLabelWrapsAt25CharactersWithIndentedContinuation()
+        public void LabelsWrapToTheWidthOfTheirPrinter()
         {
+            // Brother first: once Mono has loaded the Dymo queue's settings, the Brother queue reports the Dymo paper for the rest of the process.
             string[] lines = PrintLabelAndReadLines("BrotherQL550", "Mr John Smithsonian-Worthington\r\n12345 Very Long Street Name Avenue\nWellington 6011");
 
             Assert.Equal(new[] { "Mr John", "Smithsonian-Worthington", "12345 Very Long Street", "Name Avenue", "Wellington 6011" }, lines.Select(l => l.Trim()));
             Assert.Equal(new[] { false, true, false, true, false }, lines.Select(l => l.StartsWith(" ")));
-        }
 
-        [Fact]
-        public void DymoLabelWrapsAt40CharactersAndKeepsTheLinesThatFit()
-        {
-            string[] lines = PrintLabelAndReadLines("DymoLabelWriter400", "Line1 alpha bravo charlie delta echo foxtrot golf\nLine2\nLine3\nLine4\nLine5\nLine6\nLine7");
+            lines = PrintLabelAndReadLines("DymoLabelWriter400", "Line1 alpha bravo charlie delta echo foxtrot golf\nLine2\nLine3\nLine4\nLine5\nLine6\nLine7");
 
             Assert.Equal(new[] { "Line1 alpha bravo charlie delta echo", "foxtrot golf", "Line2", "Line3", "Line4", "Line5" }, lines);
         }
