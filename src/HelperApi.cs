@@ -24,6 +24,8 @@ namespace Veldazo
                     if (value.GetType() == typeof (DateTime))
                     {
                         DateTime dtValue = (DateTime) value;
+                        if (dtValue.Kind == DateTimeKind.Local)
+                            dtValue = dtValue.ToUniversalTime();
                         result += p.Name + "=" +
                                   HttpUtility.UrlEncode(dtValue.ToString(@"yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff'Z'"));
                     }

@@ -269,11 +269,11 @@ public class HelperDataSet
 		string returnVal = "";
 		if (string.IsNullOrEmpty(serverUserID))
 		{
-			returnVal = "packet size=4096;integrated security=SSPI;data source=" + serverName + ";persist security info=False;initial catalog=" + databaseName;
+			returnVal = new SqlConnectionStringBuilder("packet size=4096;integrated security=SSPI;persist security info=False") { DataSource = serverName, InitialCatalog = databaseName }.ConnectionString;
 		}
 		else
 		{
-			returnVal = "integrated security=false;persist security info=True;" + "data source=" + serverName + ";initial catalog=" + databaseName + ";" + "User ID=" + serverUserID + ";" + "Password=" + serverPassword + ";";
+			returnVal = new SqlConnectionStringBuilder("integrated security=false;persist security info=True") { DataSource = serverName, InitialCatalog = databaseName, UserID = serverUserID, Password = serverPassword }.ConnectionString;
 		}
 		return returnVal;
 	}

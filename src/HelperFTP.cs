@@ -91,10 +91,9 @@ namespace Veldazo
                 reqStream.Close();
 
                 res = (FtpWebResponse)req.GetResponse();
+                res.Close();
                 if (res.StatusCode != FtpStatusCode.ClosingData)
                     throw new Exception("File Transfer [" + url + "] Upload " + pathAndFilename + " Failed [" + res.StatusDescription + "]");
-
-                res.Close();
             }
         }
 
@@ -104,18 +103,20 @@ namespace Veldazo
             lstRequest.Method = WebRequestMethods.Ftp.ListDirectory;
             lstRequest.EnableSsl = enableSSL;
             lstRequest.Credentials = new NetworkCredential(user, password);
-            FtpWebResponse lstRespone = (FtpWebResponse)lstRequest.GetResponse();
-            Stream ftpStream = lstRespone.GetResponseStream();
-            StreamReader ftpReader = new StreamReader(ftpStream);
-            List<string> files = new List<string>();
-            while (!ftpReader.EndOfStream)
+            using (FtpWebResponse lstRespone = (FtpWebResponse)lstRequest.GetResponse())
+            using (Stream ftpStream = lstRespone.GetResponseStream())
+            using (StreamReader ftpReader = new StreamReader(ftpStream))
             {
-                string file = ftpReader.ReadLine();
-                files.Add(file);
+                List<string> files = new List<string>();
+                while (!ftpReader.EndOfStream)
+                {
+                    string file = ftpReader.ReadLine();
+                    files.Add(file);
+                }
+                ftpReader.Close();
+                lstRespone.Close();
+                return files;
             }
-            ftpReader.Close();
-            lstRespone.Close();
-            return files;
         }
 
         public static void FTPDownloadFile(string url, string user, string password, bool enableSSL, string filename, string destinationPathAndFileName)
@@ -124,20 +125,22 @@ namespace Veldazo
             request.Method = WebRequestMethods.Ftp.DownloadFile;
             request.EnableSsl = enableSSL;
             request.Credentials = new NetworkCredential(user, password);
-            FtpWebResponse response = (FtpWebResponse)request.GetResponse();
-            Stream stream = response.GetResponseStream();
-            FileStream fileStream = new FileStream(destinationPathAndFileName, FileMode.Create);
-            int bufferSize = 2048;
-            byte[] buffer = new byte[bufferSize];
-            int bytesread = stream.Read(buffer, 0, bufferSize);
-            while (bytesread > 0)
+            using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+            using (Stream stream = response.GetResponseStream())
+            using (FileStream fileStream = new FileStream(destinationPathAndFileName, FileMode.Create))
             {
-                fileStream.Write(buffer, 0, bytesread);
-                bytesread = stream.Read(buffer, 0, bufferSize);
+                int bufferSize = 2048;
+                byte[] buffer = new byte[bufferSize];
+                int bytesread = stream.Read(buffer, 0, bufferSize);
+                while (bytesread > 0)
+                {
+                    fileStream.Write(buffer, 0, bytesread);
+                    bytesread = stream.Read(buffer, 0, bufferSize);
+                }
+                stream.Close();
+                fileStream.Close();
+                response.Close();
             }
-            stream.Close();
-            fileStream.Close();
-            response.Close();
         }
 
         public static void FTPDeleteFile(string url, string user, string password, bool enableSSL,string filename)

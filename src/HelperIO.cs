@@ -69,6 +69,7 @@ namespace Veldazo
         public static string WritePdfBytesToNewTempFile(byte[] bytes)
         {
             string filename = Path.GetTempFileName();
+            File.Delete(filename);
             string directory = Path.GetDirectoryName(filename);
             string tempFileName = Path.GetFileNameWithoutExtension(filename);
 
@@ -90,7 +91,7 @@ namespace Veldazo
                 if (deleteIfFound)
                     File.Delete(filename);
 
-            StreamWriter swTSVFile = File.CreateText(filename);
+            StreamWriter swTSVFile = deleteIfFound ? File.CreateText(filename) : File.AppendText(filename);
 
             bool isFirstLoop = true;
             //First Print The Column Names
@@ -137,36 +138,11 @@ namespace Veldazo
                 if (deleteIfFound)
                     File.Delete(filename);
 
-            StreamWriter swCSVFile = File.CreateText(filename);
-
-            bool isFirstLoop = true;
-            //First Print The Column Names
-            foreach (DataColumn column in tableToWrite.Columns)
+            using (StreamWriter swCSVFile = deleteIfFound ? File.CreateText(filename) : File.AppendText(filename))
             {
-                //Do Not Put A Comma Before The First Value
-                if (isFirstLoop)
-                    isFirstLoop = false;
-                else
-                    swCSVFile.Write(",");
 
-                //CSV files escape quotes with a double quote
-                //if any strings have a comma, a quote or a line break in them then surround the whole field in quotes
-                //http://en.wikipedia.org/wiki/Comma-separated_values
-                var columnHeader = column.ColumnName;
-                columnHeader = columnHeader.Replace("\"", "\"\"");
-                if (columnHeader.Contains(",") || columnHeader.Contains("\"") || columnHeader.Contains("\n") || columnHeader.Contains("\r"))
-                    columnHeader = "\"" + columnHeader + "\"";
-                swCSVFile.Write(columnHeader);
-            }
-            swCSVFile.Write("\r\n");
-
-            //Then print all the rows
-
-            //going through all rows
-            foreach (DataRow dr in tableToWrite.Rows)
-            {
-                //going through all cells in the rows
-                isFirstLoop = true;
+                bool isFirstLoop = true;
+                //First Print The Column Names
                 foreach (DataColumn column in tableToWrite.Columns)
                 {
                     //Do Not Put A Comma Before The First Value
@@ -175,32 +151,59 @@ namespace Veldazo
                     else
                         swCSVFile.Write(",");
 
-                    string text = dr[column].ToString();
+                    //CSV files escape quotes with a double quote
+                    //if any strings have a comma, a quote or a line break in them then surround the whole field in quotes
+                    //http://en.wikipedia.org/wiki/Comma-separated_values
+                    var columnHeader = column.ColumnName;
+                    columnHeader = columnHeader.Replace("\"", "\"\"");
+                    if (columnHeader.Contains(",") || columnHeader.Contains("\"") || columnHeader.Contains("\n") || columnHeader.Contains("\r"))
+                        columnHeader = "\"" + columnHeader + "\"";
+                    swCSVFile.Write(columnHeader);
+                }
+                swCSVFile.Write("\r\n");
 
-                    //You could have a decimal field as a string, which is already formatted properly
-                    //an extended property can be created to say what format
-                    if (column.ExtendedProperties.ContainsKey("DecimalFormatter"))
+                //Then print all the rows
+
+                //going through all rows
+                foreach (DataRow dr in tableToWrite.Rows)
+                {
+                    //going through all cells in the rows
+                    isFirstLoop = true;
+                    foreach (DataColumn column in tableToWrite.Columns)
                     {
-                        string fmt = HelperObject.ObjectToString(column.ExtendedProperties["DecimalFormatter"]);
-                        text = HelperObject.ObjectToDecimal(dr[column]).ToString(fmt);
-                    }
-                    if (column.ExtendedProperties.ContainsKey("DateFormatter"))
-                    {
-                        string fmt = HelperObject.ObjectToString(column.ExtendedProperties["DateFormatter"]);
-                        text = HelperObject.ObjectToDateTime(dr[column]).ToString(fmt);
-                    }
+                        //Do Not Put A Comma Before The First Value
+                        if (isFirstLoop)
+                            isFirstLoop = false;
+                        else
+                            swCSVFile.Write(",");
+
+                        string text = dr[column].ToString();
+
+                        //You could have a decimal field as a string, which is already formatted properly
+                        //an extended property can be created to say what format
+                        if (column.ExtendedProperties.ContainsKey("DecimalFormatter"))
+                        {
+                            string fmt = HelperObject.ObjectToString(column.ExtendedProperties["DecimalFormatter"]);
+                            text = HelperObject.ObjectToDecimal(dr[column]).ToString(fmt);
+                        }
+                        if (column.ExtendedProperties.ContainsKey("DateFormatter"))
+                        {
+                            string fmt = HelperObject.ObjectToString(column.ExtendedProperties["DateFormatter"]);
+                            text = HelperObject.ObjectToDateTime(dr[column]).ToString(fmt);
+                        }
 
 
-                    text = text.Replace("\"", "\"\"");
-                    if (text.Contains(",") || text.Contains("\"") || text.Contains("\n") || text.Contains("\r"))
-                        text = "\"" + text + "\"";
-                    swCSVFile.Write(text);
+                        text = text.Replace("\"", "\"\"");
+                        if (text.Contains(",") || text.Contains("\"") || text.Contains("\n") || text.Contains("\r"))
+                            text = "\"" + text + "\"";
+                        swCSVFile.Write(text);
+                    }
+
+                    swCSVFile.Write("\r\n");
                 }
 
-                swCSVFile.Write("\r\n");
+                swCSVFile.Close();
             }
-
-            swCSVFile.Close();
         }
 
         public static string ReadFromTextFile(string filename)

@@ -410,7 +410,7 @@ namespace Veldazo
 
                 this.taxAmount1 = this.taxAmount2 = this.taxAmount3 = 0;
 
-                if (taxRate1 != 0)
+                if (taxRate1 != 0 || taxRate2 != 0 || taxRate3 != 0)
                 {
                     HelperMath.CalculateTax(  
                         excludingTaxAmount,

@@ -9,7 +9,7 @@ namespace Veldazo
         public static void PrintPDF(byte[] byteArray)
         {
             string filename = Path.GetTempPath();
-            filename += Path.GetFileNameWithoutExtension(Path.GetTempFileName());
+            filename += Path.GetFileNameWithoutExtension(Path.GetRandomFileName());
             filename += ".pdf";
             FileStream fs = new FileStream(filename, FileMode.Create);
             BinaryWriter bw = new BinaryWriter(fs);
@@ -35,7 +35,7 @@ namespace Veldazo
         public static void PreviewPDF(byte[] byteArray)
         {
             string filename = Path.GetTempPath();
-            filename += Path.GetFileNameWithoutExtension(Path.GetTempFileName());
+            filename += Path.GetFileNameWithoutExtension(Path.GetRandomFileName());
             filename += ".pdf";
             FileStream fs = new FileStream(filename, FileMode.Create);
             BinaryWriter bw = new BinaryWriter(fs);

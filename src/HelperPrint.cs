@@ -25,15 +25,17 @@ namespace Veldazo
         {
             try
             {
-                ManagementObjectSearcher oSearcher = new ManagementObjectSearcher("select * from win32_printer");
-                System.Management.ManagementObjectCollection oCollection = oSearcher.Get();
-                foreach (System.Management.ManagementObject oItem in oCollection)
+                using (ManagementObjectSearcher oSearcher = new ManagementObjectSearcher("select * from win32_printer"))
+                using (System.Management.ManagementObjectCollection oCollection = oSearcher.Get())
                 {
-                    string value = oItem["Name"].ToString();
-                    if (value.ToUpper() == printerName.ToUpper())
+                    foreach (System.Management.ManagementObject oItem in oCollection)
                     {
-                        oItem.InvokeMethod("SetDefaultPrinter", null);
-                        return true;
+                        string value = oItem["Name"].ToString();
+                        if (value.ToUpper() == printerName.ToUpper())
+                        {
+                            oItem.InvokeMethod("SetDefaultPrinter", null);
+                            return true;
+                        }
                     }
                 }
             }
@@ -154,7 +156,7 @@ namespace Veldazo
                 string word = HelperString.Field(line, i, ' ');
                 if (newLine.Length + 1 + word.Length > 25)
                 {
-                    g.DrawString(newLine, printFont, new SolidBrush(Color.Black), 20, printOffset);
+                    g.DrawString(newLine, printFont, Brushes.Black, 20, printOffset);
                     printOffset += 30;
                     newLine = "  ";
                 }
@@ -167,9 +169,10 @@ namespace Veldazo
 
             if (newLine.Length > 0)
             {
-                g.DrawString(newLine, printFont, new SolidBrush(Color.Black), 20, printOffset);
+                g.DrawString(newLine, printFont, Brushes.Black, 20, printOffset);
                 printOffset += 30;
             }
+            printFont.Dispose();
         }
 
         private void printThisLineDymoLabelWriter400(string line, ref int printOffset, Graphics g)
@@ -183,7 +186,7 @@ namespace Veldazo
                 string word = HelperString.Field(line, i, ' ');
                 if (newLine.Length + 1 + word.Length > 40)
                 {
-                    g.DrawString(newLine, printFont, new SolidBrush(Color.Black), 0, printOffset);
+                    g.DrawString(newLine, printFont, Brushes.Black, 0, printOffset);
                     printOffset += 15;
                     newLine = "";
                 }
@@ -196,9 +199,10 @@ namespace Veldazo
 
             if (newLine.Length > 0)
             {
-                g.DrawString(newLine, printFont, new SolidBrush(Color.Black), 0, printOffset);
+                g.DrawString(newLine, printFont, Brushes.Black, 0, printOffset);
                 printOffset += 15;
             }
+            printFont.Dispose();
         }
 
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)

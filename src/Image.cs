@@ -23,9 +23,9 @@ namespace Veldazo
 		static System.Drawing.Image LoadImage(string name, System.Drawing.Size size)
 		{
 			System.Reflection.Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-			System.IO.Stream myStream = myAssembly.GetManifestResourceStream("Veldazo." + name + ".ICO");
-			System.Drawing.Icon i = new System.Drawing.Icon(myStream, size);
-			return (i.ToBitmap());
+			using (System.IO.Stream myStream = myAssembly.GetManifestResourceStream("Veldazo." + name + ".ICO"))
+			using (System.Drawing.Icon i = new System.Drawing.Icon(myStream, size))
+				return (i.ToBitmap());
 		}
 
 		static System.Drawing.Image LoadImageFromResourceStream(string name)
@@ -39,8 +39,8 @@ namespace Veldazo
 		static System.Drawing.Icon LoadIcon(string name, System.Drawing.Size size)
 		{
 			System.Reflection.Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-			System.IO.Stream myStream = myAssembly.GetManifestResourceStream("Veldazo." + name + ".ICO");
-			return new System.Drawing.Icon(myStream, size);
+			using (System.IO.Stream myStream = myAssembly.GetManifestResourceStream("Veldazo." + name + ".ICO"))
+				return new System.Drawing.Icon(myStream, size);
 		}
 
 

@@ -917,9 +917,9 @@ public class XMLTextWriter : XmlTextWriter
                //Read XSL from XML
                string text = File.ReadAllText(xmlPathFile);
                //Get element
-               string strXslReference = System.Text.RegularExpressions.Regex.Match(text, @"(<\?xml-stylesheet\s[\w\W]*\?>)").Value;
+               string strXslReference = System.Text.RegularExpressions.Regex.Match(text, @"(<\?xml-stylesheet\s[\w\W]*?\?>)").Value;
                //Get attribute
-               string xslFileReference = System.Text.RegularExpressions.Regex.Match(strXslReference, @"(href=\""[\w\W]*\"")").Value;
+               string xslFileReference = System.Text.RegularExpressions.Regex.Match(strXslReference, @"(href=\""[\w\W]*?\"")").Value;
                //Get value
                xslFileReference = System.Text.RegularExpressions.Regex.Match(xslFileReference, @"(\"".*\"")").Value;
                //Remove the quotes
@@ -1014,8 +1014,9 @@ public class XMLTextWriter : XmlTextWriter
 				    if (tv != null)
 				    {
 				        tv.Value = XmlTextReader.Value;
+				        array.Add(tv);
+				        tv = null;
 				    }
-				    array.Add(tv);
 				}
 			}
 			return array;
@@ -1024,6 +1025,8 @@ public class XMLTextWriter : XmlTextWriter
 		public string GetTagsAndValues()
 		{
 			string txt="";
+			if (this.XmlTextReader == null)
+				return txt;
 			while(XmlTextReader.Read())
 			{
 			

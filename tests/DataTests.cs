@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using Xunit;
 
@@ -52,8 +53,10 @@ namespace Veldazo.Tests
         [Fact]
         public void ConnectionStrings()
         {
-            Assert.Equal("packet size=4096;integrated security=SSPI;data source=srv;persist security info=False;initial catalog=db", HelperDataSet.GetConnectionString("srv", "", "pw", "db"));
-            Assert.Equal("integrated security=false;persist security info=True;data source=srv;initial catalog=db;User ID=ann;Password=pw;", HelperDataSet.GetConnectionString("srv", "ann", "pw", "db"));
+            SqlConnectionStringBuilder integrated = new SqlConnectionStringBuilder(HelperDataSet.GetConnectionString("srv", "", "pw", "db"));
+            Assert.Equal(new object[] { "srv", "db", true, false, 4096, "" }, new object[] { integrated.DataSource, integrated.InitialCatalog, integrated.IntegratedSecurity, integrated.PersistSecurityInfo, integrated.PacketSize, integrated.Password });
+            SqlConnectionStringBuilder login = new SqlConnectionStringBuilder(HelperDataSet.GetConnectionString("srv", "ann", "p;w", "db;Pooling=false"));
+            Assert.Equal(new object[] { "srv", "db;Pooling=false", false, true, "ann", "p;w", true }, new object[] { login.DataSource, login.InitialCatalog, login.IntegratedSecurity, login.PersistSecurityInfo, login.UserID, login.Password, login.Pooling });
         }
 
         [Fact]

@@ -52,6 +52,12 @@ namespace Veldazo.Tests
             notes.Rows.Add("two\r\nlines");
             HelperExport.SaveTableToCSV(file, notes);
             Assert.Equal("\"Size 12\"\"\"\r\n\"two\r\nlines\"\r\n", File.ReadAllText(file));
+            HelperIO.WriteTableToCSVTextFile(file, notes, false);
+            Assert.Equal(6, File.ReadAllLines(file).Length);
+
+            notes.Columns[0].ExtendedProperties.Add("DateFormatter", "yyyy");
+            Assert.Throws<FormatException>(() => HelperExport.SaveTableToCSV(file, notes));
+            File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
         }
 
         [Fact]
@@ -67,6 +73,8 @@ namespace Veldazo.Tests
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal(source.Rows[0]["When"].ToString(), table.Rows[0]["When"]);
             Assert.Equal("said \"hi\"", table.Rows[0]["Note"]);
+            HelperIO.WriteTableToTSVTextFile(file, source, false);
+            Assert.Equal(6, File.ReadAllLines(file).Length);
         }
 
         [Fact]
@@ -104,6 +112,7 @@ namespace Veldazo.Tests
             string pdf = HelperIO.WritePdfBytesToNewTempFile(new byte[] { 0x25, 0x50, 0x44, 0x46 });
             Assert.EndsWith(".pdf", pdf);
             Assert.Equal("%PDF", File.ReadAllText(pdf));
+            Assert.False(File.Exists(Path.ChangeExtension(pdf, ".tmp")));
         }
 
         [Fact]

@@ -96,6 +96,10 @@ namespace Veldazo.Tests
             HelperMath.LineCalculator noQuantity = new HelperMath.LineCalculator(0m, 9.99m, 10m, 0m, 2, 0m, 2, false, 0m, 2, false, false, 2);
             Assert.Equal(8.99m, noQuantity.DiscountedPrice);
             Assert.Equal(0m, noQuantity.IncludingTaxAmount);
+
+            HelperMath.LineCalculator secondTaxOnly = new HelperMath.LineCalculator(1m, 100m, 0m, 0m, 2, 10m, 2, false, 0m, 2, false, false, 2);
+            Assert.Equal(10m, secondTaxOnly.TaxAmount2);
+            Assert.Equal(110m, secondTaxOnly.IncludingTaxAmount);
         }
     }
 }

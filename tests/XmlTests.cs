@@ -30,6 +30,11 @@ namespace Veldazo.Tests
             Assert.Equal("Ann & Bob", ((TagAndValue)tags[0]).Value);
             Assert.Equal("Wellington", ((TagAndValue)tags[1]).Value);
             Assert.Empty(new XMLReader(null).GetTagsAndValuesArray());
+            Assert.Equal("", new XMLReader("").GetTagsAndValues());
+
+            ArrayList mixed = new XMLReader("<r><a>x<b>z</b>y</a></r>").GetTagsAndValuesArray();
+            Assert.Equal(2, mixed.Count);
+            Assert.Equal("z", ((TagAndValue)mixed[1]).Value);
         }
 
         [Fact]
@@ -75,7 +80,7 @@ namespace Veldazo.Tests
             File.WriteAllText(xsl, "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:output method=\"html\"/>"
                 + "<xsl:template match=\"/\"><html><body><p><xsl:value-of select=\"order/customer\"/></p></body></html></xsl:template></xsl:stylesheet>");
             string xml = Path.Combine(folder, "order.xml");
-            File.WriteAllText(xml, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"view.xsl\"?><order><customer>Ann Lee</customer></order>");
+            File.WriteAllText(xml, "<?xml version=\"1.0\"?><?xml-stylesheet href=\"view.xsl\" type=\"text/xsl\"?><order><customer>Ann Lee</customer></order>");
 
             Assert.Contains("<p>Ann Lee</p>", XMLWriter.TransformXML(xsl, xml));
             string given = XMLWriter.CreateHTMLFileFromXMLXSL("given", xsl, xml, folder);
